@@ -90,6 +90,15 @@ namespace ProgressBar
         }
         public void SetProgress(int val, int max)
         {
+            Dispatcher.BeginInvoke(
+            new Action(
+              delegate
+              {
+                  prog.IsIndeterminate = false;
+                  prog.Minimum = 0;
+                  prog.Maximum = max;
+                  prog.Value = val;
+              }));
         }
 
         public void SetProgressTextSimple(int val, int max, string text)
